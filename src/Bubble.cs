@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace QuameVio.BubbleShooter
+{
+	public class Bubble : MonoBehaviour, IBubble
+	{
+	}
+}

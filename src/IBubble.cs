@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace QuameVio.BubbleShooter
+{
+	public interface IBubble
+	{
+		GameObject gameObject { get; }
+	}
+}

@@ -1,0 +1,9 @@
+namespace QuameVio.BubbleShooter
+{
+	public enum IngredientType
+	{
+		Cherry,
+		Lemon,
+		Grape
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace QuameVio.BubbleShooter.LevelEditor
+{
+    public class LevelEditor : MonoBehaviour
+    {
+        public Board board;
+    }
+}
