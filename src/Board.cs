@@ -42,7 +42,7 @@ namespace QuameVio.BubbleShooter
 		public void SetBubble (GridPosition gridPosition, IBubble bubble)
 		{
 			m_rows [gridPosition.row] [gridPosition.col] = bubble;
-			PlaceBubbles ();
+			bubble.gameObject.transform.position = bubbleContainer.position + GetPositionOnBoard (gridPosition);
 		}
 
 		public void InsertRows (int row, int count)
@@ -71,10 +71,9 @@ namespace QuameVio.BubbleShooter
 			{
 				for (int col = 0; col < m_rows [row].Length; col++)
 				{
-					IBubble bubble = m_rows [row] [col];
-					if (bubble != null)
+					if (m_rows [row] [col] != null)
 					{
-						bubble.gameObject.transform.position = bubbleContainer.position + GetPositionOnBoard (new GridPosition (row, col));
+						SetBubble (new GridPosition (row, col), m_rows [row] [col]);
 					}
 				}
 			}
