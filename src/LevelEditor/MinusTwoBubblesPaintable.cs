@@ -51,7 +51,7 @@ namespace QuameVio.BubbleShooter.LevelEditor
             float x = board.bubbleContainer.position.x + board.cellRadius * 2 * board.colCount / 2f;
             // Half a row spacing below the clicked row's centre.
             float y = board.bubbleContainer.position.y + board.GetPositionOnBoard(gridPosition).y - board.verticalDistanceBetweenBubbles / 2;
-            this.preview.transform.position = (new Vector3(x, y, 0));
+            this.preview.transform.position = new Vector3(x, y, 0);
         }
 
         public override void OnHoverExit(LevelEditor levelEditor)
